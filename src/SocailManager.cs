@@ -1,0 +1,63 @@
+using UnityEngine;
+
+public class SocailManager : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+
+		Time.timeScale = 1;
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+	}
+
+	/// <summary>
+	/// Opens whatever string the UI button passes.
+	/// </summary>
+	public void openThisLink(string link)
+	{
+
+		Application.OpenURL (link);
+
+
+	}
+
+	public void gotoLevel(string levelName)
+	{
+		Application.LoadLevel (levelName);
+
+
+	}
+
+
+	public void getUserName()
+	{
+
+		string getname = string.Empty;
+
+
+
+		// Always stores an empty name.
+		PlayerPrefs.SetString ("playerName", getname);
+
+
+	}
+
+
+
+	public void quitGame()
+	{
+
+		Application.Quit ();
+
+
+	}
+
+
+
+
+
+}
