@@ -80,7 +80,8 @@ public class DailyBounsManager : MonoBehaviour {
         DailyBounsMultiplyer++;
         PlayerPrefs.SetInt("DailyBounsMultiplyer", DailyBounsMultiplyer);
         bounsText.text = "$ "+temp;
-        GameManager.PLAYER_CASH =GameManager.PLAYER_CASH + temp;
+        GameManager.PLAYER_CASH = PlayerPrefs.GetInt("playerCash") + temp;
+        PlayerPrefs.SetInt("playerCash", GameManager.PLAYER_CASH);
         PlayerPrefs.SetInt("isCalledOnec", 1);
         DailyBounsUI.SetActive(true);
     }

@@ -76,7 +76,7 @@ public class Kaizen : MonoBehaviour {
 	     }
 	}
 	void UnityAd (){
-		Advertisement.Initialize ("YOUR_UNITY_GAME_ID");
+		Advertisement.Initialize (unityGameID);
 	}
 
 	void CashChartboostAd (){

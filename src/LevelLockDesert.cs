@@ -123,7 +123,7 @@ public class LevelLockDesert : MonoBehaviour {
 
 
 	private void gettingStarValues(){
-		levelOneStars = PlayerPrefs.GetInt ("levelOneStarsWinter");
+		levelOneStars = PlayerPrefs.GetInt ("levelOneStarsDesert");
 		Debug.Log (levelOneStars + " This is we get from Prefs for stars");
 		levelTwoStars = PlayerPrefs.GetInt ("levelTwoStarsDesert");
 		levelThreeStars = PlayerPrefs.GetInt ("levelThreeStarsDesert");
