@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityStandardAssets.Water;
 
 static class Program
 {
@@ -26,7 +27,10 @@ static class Program
 		}
 	}
 
-	/// <summary>wait seconds; move x y z; or Class.method [argument], followed by one frame.</summary>
+	/// <summary>
+	/// wait seconds; move x y z; Class.method [argument]; or Class.field value, which sets what the
+	/// engine's physics would (RCC_CarControllerV3.engineRPM 5000). All but wait run one frame after.
+	/// </summary>
 	static void Do(string line)
 	{
 		string[] words = line.Split(' ', 2);
@@ -42,15 +46,19 @@ static class Program
 			string[] call = words[0].Split('.');
 			MonoBehaviour target = call.Length == 2 ? UnityEngine.Object.FindObjectsOfType<MonoBehaviour>().FirstOrDefault(m => m.GetType().Name == call[0]) : null;
 			MethodInfo method = target?.GetType().GetMethod(call[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method == null) {
+			FieldInfo field = target?.GetType().GetField(call[1]);
+			if (method == null && field != null) {
+				field.SetValue(target, Argument(field.FieldType, argument));
+			} else if (method == null) {
 				Console.WriteLine("no active " + words[0] + "; input is: wait <seconds> | move <x> <y> <z> | <Class>.<method> [argument]");
 				return;
-			}
-			object[] values = method.GetParameters().Select(p => Argument(p.ParameterType, argument)).ToArray();
-			try {
-				method.Invoke(target, values);
-			} catch (TargetInvocationException e) {
-				Debug.LogError(e.InnerException);
+			} else {
+				object[] values = method.GetParameters().Select(p => Argument(p.ParameterType, argument)).ToArray();
+				try {
+					method.Invoke(target, values);
+				} catch (TargetInvocationException e) {
+					Debug.LogError(e.InnerException);
+				}
 			}
 		}
 		Scenes.Wait(Scenes.FrameTime);
@@ -70,7 +78,10 @@ static class Program
 		return text;
 	}
 
-	/// <summary>The loaded scene, each active UI object with its text, and the active objects with a collider.</summary>
+	/// <summary>
+	/// The loaded scene, each active UI object with its text, the active objects with a collider, and
+	/// what the screen shows of the truck body, the horse and the water.
+	/// </summary>
 	static void PrintScreen()
 	{
 		Console.WriteLine("[" + Application.loadedLevelName + "]");
@@ -91,5 +102,19 @@ static class Program
 		string[] touchable = shown.Where(g => g.GetComponent<Collider>() != null).Select(g => g.name).ToArray();
 		if (touchable.Length > 0)
 			Console.WriteLine("  touchable: " + string.Join(", ", touchable));
+		foreach (GameSimeSuspension body in UnityEngine.Object.FindObjectsOfType<GameSimeSuspension>())
+			Console.WriteLine("  " + body.gameObject.name + " height " + Show(body.transform.localPosition.y));
+		foreach (HourseManager horse in UnityEngine.Object.FindObjectsOfType<HourseManager>()) {
+			Animator animator = horse.GetComponent<Animator>();
+			string gait = animator.GetBool("isRunning") ? "running" : animator.GetBool("isWalking") ? "walking" : "standing";
+			Console.WriteLine("  " + horse.gameObject.name + " " + gait + ", speed " + Show(horse.GetComponent<SWS.splineMove>().speed));
+		}
+		foreach (WaterBasic water in UnityEngine.Object.FindObjectsOfType<WaterBasic>()) {
+			Material material = water.GetComponent<Renderer>()?.sharedMaterial;
+			Vector4 offset = material != null ? material.GetVector("_WaveOffset") : default;
+			Console.WriteLine("  " + water.gameObject.name + " wave offset " + string.Join(", ", new[] { offset.x, offset.y, offset.z, offset.w }.Select(Show)));
+		}
 	}
+
+	static string Show(float value) => value.ToString("0.##", CultureInfo.InvariantCulture);
 }
