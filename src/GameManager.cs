@@ -124,6 +124,7 @@ public class GameManager : MonoBehaviour
     {
        timesUp.SetActive(true);
         Time.timeScale = 0.01f;
+        TimeManager.isTimerPaused = true;
         ads.ShowAds();
         
      
@@ -159,6 +160,7 @@ public class GameManager : MonoBehaviour
         levelCompleteMenu.SetActive(true);
         cashEarned(PlayerPositionManager.currentLevel);
         isPlayerReached = true;
+        TimeManager.isTimerPaused = true;
        
         starsRecieved = mTimeManager.givingStars();
         // givingStars must return no more than onStars.Length, or showOnStars throws

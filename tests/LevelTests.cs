@@ -121,7 +121,8 @@ public class LevelTests : GameTest
 			Frame();
 		Assert.Equal("Time's UP", TextOf("Time"));
 		Assert.False(Shown("Level Complete"));
-		Scenes.Wait(1);
+		Scenes.Wait(3);
+		Assert.Equal("Time's UP", TextOf("Time"));
 		Assert.Equal(2, Kaizen.AD_COUNTER);
 	}
 
@@ -133,6 +134,8 @@ public class LevelTests : GameTest
 		Scenes.Wait(61);
 		Assert.True(Shown("Level Complete") && Shown("Star 1") && !Shown("Star 2"));
 		Assert.False(Shown("Times Up"));
+		Scenes.Wait(3);
+		Assert.Equal("Time's UP", TextOf("Time"));
 		Assert.Equal(2, Kaizen.AD_COUNTER);
 		Assert.Equal(6000, PlayerPrefs.GetInt("playerCash"));
 	}
@@ -223,7 +226,7 @@ public class LevelTests : GameTest
 	[Fact]
 	public void GiftBoxesDropAndCompleteTheLevelOnce()
 	{
-		StartLevel(0);
+		StartLevel(0).readForGame();
 		Scenes.Wait(14.8f);
 		Assert.Null(Find<GiftBox>());
 		Scenes.Wait(0.3f);
@@ -238,7 +241,8 @@ public class LevelTests : GameTest
 		Frame();
 		Assert.Equal("2/2", TextOf("Boxes"));
 		Assert.True(Shown("Level Complete"));
-		Scenes.Wait(1);
+		Scenes.Wait(110);
+		Assert.False(Shown("Times Up"));
 		Assert.Equal(2000, PlayerPrefs.GetInt("playerCash"));
 		Assert.Equal(2, Kaizen.AD_COUNTER);
 	}
