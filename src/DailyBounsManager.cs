@@ -32,14 +32,14 @@ public class DailyBounsManager : MonoBehaviour {
             Debug.Log("in Start Function value of firstDay is :" + firstDay);
         }
 
-        today = DateTime.Now;
+        today = DateTime.Today;
         Debug.Log("in Start Function value of today is :" + today);
     }
     // Use this for initialization
     void Start () {
         if (today != firstDay)
         {
-            mTimeSpan = firstDay - today;
+            mTimeSpan = today - firstDay;
         }
 
         Debug.Log("Total Days are :" + mTimeSpan.TotalDays);
@@ -83,6 +83,7 @@ public class DailyBounsManager : MonoBehaviour {
         GameManager.PLAYER_CASH = PlayerPrefs.GetInt("playerCash") + temp;
         PlayerPrefs.SetInt("playerCash", GameManager.PLAYER_CASH);
         PlayerPrefs.SetInt("isCalledOnec", 1);
+        PlayerPrefs.SetString("firstDay", today.ToString());
         DailyBounsUI.SetActive(true);
     }
 }

@@ -589,9 +589,8 @@ public class GameManager : MonoBehaviour
 
         levelCompleteMenu.SetActive(false);
         Time.timeScale = 1;
-        // There is no upper bound. After index 9, currentLevel becomes 10, and objectiveSetter,
-        // cashEarned, savingStartToPrefs and unlockLevels have no case for it.
-        PlayerPositionManager.currentLevel=PlayerPositionManager.currentLevel+1;
+        // After the last index, 9, the next level is the first one again.
+        PlayerPositionManager.currentLevel=(PlayerPositionManager.currentLevel+1) % 10;
         Application.LoadLevel("loading");
     }
 

@@ -109,6 +109,8 @@ public class Kaizen : MonoBehaviour {
 	public void RequestInterstitial() 
 	{ 
 		string adUnitId = intertitalID; 
+		if (interstitial != null)
+			interstitial.Destroy ();
 		interstitial = new InterstitialAd(adUnitId); 
 		// Create an empty ad request. 
 		AdRequest request = new AdRequest.Builder().Build (); 

@@ -42,6 +42,8 @@ public class LevelTests : GameTest
 		Frame();
 		Assert.Equal(3, PlayerPositionManager.currentLevel);
 		Assert.Equal("loading", Application.loadedLevelName);
+		StartLevel(9).nextLevel();
+		Assert.Equal(0, PlayerPositionManager.currentLevel);
 	}
 
 	[Fact]

@@ -46,7 +46,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void DailyBonusIsShownSavedAndGivenOnce()
+	public void DailyBonusIsShownSavedAndGivenOnceADay()
 	{
 		PlayerPrefs.SetInt("playerCash", 2500);
 		Load("startMenu");
@@ -61,6 +61,9 @@ public class MenuTests : GameTest
 		Load("startMenu");
 		Assert.False(Shown("Daily Bonus"));
 		Assert.Equal(3500, PlayerPrefs.GetInt("playerCash"));
+		PlayerPrefs.SetString("firstDay", System.Convert.ToDateTime(PlayerPrefs.GetString("firstDay")).AddDays(-1).ToString());
+		Load("startMenu");
+		Assert.Equal("$ 2000", TextOf("Bonus"));
 	}
 
 	[Fact]

@@ -59,5 +59,7 @@ namespace GoogleMobileAds.Api
 			Console.WriteLine("[AdMob] interstitial " + adUnitId + " shown");
 			loaded = false;
 		}
+
+		public void Destroy() => loaded = false;
 	}
 }
