@@ -66,7 +66,7 @@ public class DailyBounsManager : MonoBehaviour {
     }
     void setDailyBouns()
     {
-        int temp = 1000;
+        int bonus = 1000;
 
         if (DailyBounsMultiplyer == 0)
         {
@@ -74,13 +74,13 @@ public class DailyBounsManager : MonoBehaviour {
         }
 
         // A stored multiplier of 3 gives 3000 and saves 4; a stored 0 counts as 1.
-        temp = temp   * DailyBounsMultiplyer;
+        bonus = bonus   * DailyBounsMultiplyer;
 
-        Debug.Log("Your Daily Bouns is  "+temp);
+        Debug.Log("Your Daily Bouns is  "+bonus);
         DailyBounsMultiplyer++;
         PlayerPrefs.SetInt("DailyBounsMultiplyer", DailyBounsMultiplyer);
-        bounsText.text = "$ "+temp;
-        GameManager.PLAYER_CASH = PlayerPrefs.GetInt("playerCash") + temp;
+        bounsText.text = "$ "+bonus;
+        GameManager.PLAYER_CASH = PlayerPrefs.GetInt("playerCash") + bonus;
         PlayerPrefs.SetInt("playerCash", GameManager.PLAYER_CASH);
         PlayerPrefs.SetInt("isCalledOnec", 1);
         PlayerPrefs.SetString("firstDay", today.ToString());

@@ -54,8 +54,8 @@ public class TruckSwitchManager : MonoBehaviour {
 		addedEngineRPM = defaultEngineRPM + 4000;
 	}
 
-	public void switchManager(int levelNumber){
-		switch (levelNumber) {
+	public void switchManager(int truckNumber){
+		switch (truckNumber) {
 		case 0:
 			nowInP1();
 			break;

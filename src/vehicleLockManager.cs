@@ -52,9 +52,9 @@ public class vehicleLockManager : MonoBehaviour {
 	//##################################### Reward Methods #########
 	void showThanksforWatch(){
 		// This reward is paid per completed video and saved immediately.
-		int chillout = 2000;
+		int rewardCash = 2000;
 		thanksForWatching.SetActive (true);
-		GameManager.PLAYER_CASH += chillout;
+		GameManager.PLAYER_CASH += rewardCash;
 		PlayerPrefs.SetInt ("playerCash", GameManager.PLAYER_CASH);
 	}
 	public void hideThanksforWatch(){
