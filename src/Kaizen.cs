@@ -99,8 +99,7 @@ public class Kaizen : MonoBehaviour {
 	 
 
 	private void RequestBanner(){
-		string adUnitId = bannerID;
-		bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Top);
+		bannerView = new BannerView (bannerID, AdSize.SmartBanner, AdPosition.Top);
 
 		AdRequest request = new AdRequest.Builder ().Build ();
 
@@ -108,10 +107,9 @@ public class Kaizen : MonoBehaviour {
 	}
 	public void RequestInterstitial() 
 	{ 
-		string adUnitId = intertitalID; 
 		if (interstitial != null)
 			interstitial.Destroy ();
-		interstitial = new InterstitialAd(adUnitId); 
+		interstitial = new InterstitialAd(intertitalID); 
 		// Create an empty ad request. 
 		AdRequest request = new AdRequest.Builder().Build (); 
 		// Load the interstitial with the request.

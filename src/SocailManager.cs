@@ -36,12 +36,8 @@ public class SocailManager : MonoBehaviour {
 	public void getUserName()
 	{
 
-		string getname = string.Empty;
-
-
-
 		// Always stores an empty name.
-		PlayerPrefs.SetString ("playerName", getname);
+		PlayerPrefs.SetString ("playerName", string.Empty);
 
 
 	}

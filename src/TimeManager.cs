@@ -37,8 +37,6 @@ public class TimeManager : MonoBehaviour {
 
 	public Text timeText;
 
-	string str;
-
 	public void updatePlayerCash(int cashEarnd)
 	{
 
@@ -133,12 +131,7 @@ public class TimeManager : MonoBehaviour {
 
 
 		 // 75.5 seconds shows as 00:01:15.
-		 str = string.Format ("{0:D2}:{1:D2}:{2:D2}", convertedTime.Hours, convertedTime.Minutes, convertedTime.Seconds);
-	
-
-
-
-		return str;
+		 return string.Format ("{0:D2}:{1:D2}:{2:D2}", convertedTime.Hours, convertedTime.Minutes, convertedTime.Seconds);
 
 	}
 
