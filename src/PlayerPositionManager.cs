@@ -38,14 +38,14 @@ public class PlayerPositionManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only the item at index num stays; every other entry is destroyed, not just hidden.
+	/// Only the item at index level stays; every other entry is destroyed, not just hidden.
 	/// </summary>
-	void showHideLevelItems(int num)
+	void showHideLevelItems(int level)
 	{
 
 		for (int i = 0; i < levelItems.Length; i++) {
 
-			if (i == num) {
+			if (i == level) {
 
 				levelItems [i].SetActive (true);
 
@@ -64,16 +64,16 @@ public class PlayerPositionManager : MonoBehaviour {
 
 
 	/// <summary>
-	/// Moves playerHolder to the marker at index num and deactivates the rest; an out-of-range num
+	/// Moves playerHolder to the marker at index level and deactivates the rest; an out-of-range level
 	/// leaves the holder where it was.
 	/// </summary>
-	void setPlayerPosition(int num)
+	void setPlayerPosition(int level)
 	{
 
 		for (int i = 0; i < playerPositions.Length; i++) {
 
 
-			if (i == num) {
+			if (i == level) {
 
 				playerHolder.transform.position = playerPositions [i].transform.position;
 				playerHolder.transform.rotation = playerPositions [i].transform.rotation;
